@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class donotdestroy : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+        // Keeps this object alive across scene loads.
+        DontDestroyOnLoad(gameObject);
+	}
+}

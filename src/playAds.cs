@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class playAds : MonoBehaviour {
+
+    // Use this for initialization
+	void Start () {
+    }
+
+    public void inter()
+    {
+    }
+}

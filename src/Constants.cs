@@ -1,0 +1,5 @@
+public static class Constants
+{
+	// Rounds ended; the third shows an ad.
+	public static int adsCounter;
+}

@@ -22,7 +22,7 @@ public class GameTests
 		return output.ToString();
 	}
 
-	int Count(string text) => Play().Split(text).Length - 1;
+	int Count(string text) => output.ToString().Split(text).Length - 1;
 
 	string Text(string name) => GameObject.Find(name)?.GetComponent<UnityEngine.UI.Text>().text;
 

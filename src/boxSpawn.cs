@@ -13,9 +13,9 @@ public class boxSpawn : MonoBehaviour {
     {
         // The integer Range excludes its maximum, so this picks 1 to 4 and a box appears with a
         // 1-in-4 chance each second.
-        int isSpawn = Random.Range(1, 5);
+        int roll = Random.Range(1, 5);
 
-        if (isSpawn == 3)
+        if (roll == 3)
         {
             Instantiate(box, transform.position, Quaternion.identity);
         }
